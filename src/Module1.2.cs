@@ -11,6 +11,8 @@ using System.Data.SqlClient;
 using System.Security;
 using System.Runtime.ConstrainedExecution;
 using DHI.Irrigation;
+using ATL;
+using DHI.Generic.MikeZero;
 
 static partial class Module1
 {
@@ -548,6 +550,14 @@ static partial class Module1
         fhr((CMbRuleCurveReservoirNode*)self);
     }
 
+    /// <summary>
+    /// The rule-curve reservoir holds no state of its own here, so its reset is the base node's.
+    /// </summary>
+    internal static unsafe void fhr(CMbRuleCurveReservoirNode *self)
+    {
+        ResetNode((CMbBaseNode*)self);
+    }
+
     [SecurityCritical]
     [DebuggerStepThrough]
     internal static unsafe void FreeDisposableHandle(DisposablePtr *self)
@@ -596,22 +606,13 @@ static partial class Module1
         return result;
     }
 
-    [SecuritySafeCritical]
-    internal static unsafe DHI.MikeBasin.MBMHydroAdapter.MbRuleDefs GetRuleDefs(NativeRuleHandle *self)
-    {
-        IntPtr pointer = new IntPtr(*(void**)self);
-        GCHandle handle = *(GCHandle*)(&pointer);
-        DHI.MikeBasin.MBMHydroAdapter.MbRuleDefs result = (DHI.MikeBasin.MBMHydroAdapter.MbRuleDefs)handle.Target;
-        return result;
-    }
-
     /// <summary>
     /// SysFreeString accepts a null BSTR, so an empty CComBSTR needs no check here. The field
     /// itself is left unchanged.
     /// </summary>
     internal static unsafe void FreeComBstr(ATL.CComBSTR *self)
     {
-        SysFreeString(*(ulong*)self);
+        SysFreeString(*(char**)self);
     }
 
     internal static unsafe void SetElementFractions(CMbBaseElement *self, int nFractions)
@@ -627,8 +628,8 @@ static partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HasElementValue(CMbBaseElement *self)
     {
-        // True only when ebb reports a positive count; zero or a negative count gives false.
-        return ebb(self) > 0;
+        // True only when the element's item count is positive; zero or a negative count gives false.
+        return GetElementItemCount(self) > 0;
     }
 
     [SecuritySafeCritical]

@@ -687,6 +687,27 @@ internal partial class Module1
 	}
 
 	/// <summary>
+	/// The lake's volume at a level, read from its level–volume table as straight lines between
+	/// the table's points, holding the end volumes outside the table.
+	/// </summary>
+	internal unsafe static double eyu(CMbLakeReservoirNode* a, double level)
+	{
+		if (level <= a->levels[0])
+		{
+			return a->volumes[0];
+		}
+		for (int i = 1; i < a->levelCount; i++)
+		{
+			if (level <= a->levels[i])
+			{
+				double fraction = (level - a->levels[i - 1]) / (a->levels[i] - a->levels[i - 1]);
+				return a->volumes[i - 1] + fraction * (a->volumes[i] - a->volumes[i - 1]);
+			}
+		}
+		return a->volumes[a->levelCount - 1];
+	}
+
+	/// <summary>
 	/// Returns the constant 2 for every node, whatever a points to.
 	/// </summary>
 	internal unsafe static int GetCodeTwo(CMbLakeReservoirNode* a)
@@ -711,6 +732,14 @@ internal partial class Module1
 	internal unsafe static void ApplyWqParamLocation(CMbLakeReservoirNode* a, CMbWQParamLocation* pParamLocation)
 	{
 		dza((CMbBaseElement*)a, pParamLocation);
+	}
+
+	/// <summary>
+	/// The base element's routine: the element keeps its water-quality parameter location.
+	/// </summary>
+	internal unsafe static void dza(CMbBaseElement* a, CMbWQParamLocation* pParamLocation)
+	{
+		a->paramLocation = pParamLocation;
 	}
 
 	[SecuritySafeCritical]
@@ -792,6 +821,23 @@ internal partial class Module1
 	internal unsafe static void FlushExtraWater(CMbRiverNode* a, double* extraWaterFlushed)
 	{
 		efd((CMbBaseNode*)a, extraWaterFlushed);
+	}
+
+	/// <summary>
+	/// The base node's demand routine. The base node has no water of its own, so the remaining
+	/// demand stays as it is and no extra water is flushed.
+	/// </summary>
+	internal unsafe static void eey(CMbBaseNode* a, double* remainingDemand, double RuleGlobalPriority, double* extraWaterFlushed)
+	{
+		*extraWaterFlushed = 0.0;
+	}
+
+	/// <summary>
+	/// The base node's flush: it has no water of its own, so it flushes none.
+	/// </summary>
+	internal unsafe static void efd(CMbBaseNode* a, double* extraWaterFlushed)
+	{
+		*extraWaterFlushed = 0.0;
 	}
 
 	[SecuritySafeCritical]

@@ -9,7 +9,7 @@ using ATL;
 /// checks pointers or manages lifetimes, so the caller owns each buffer and handle and must pair
 /// each construct, allocate or open call with its matching release.
 /// </summary>
-internal unsafe class Module1
+internal unsafe partial class Module1
 {
 	/// <summary>
 	/// Cdecl must match the native export. On 32-bit a mismatch leaves the stack unbalanced after
@@ -181,14 +181,6 @@ internal unsafe class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern COleVariant* CopyVariant(COleVariant* unnamedParameter1, COleVariant* unnamedParameter2);
-
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern int VariantClear(tagVARIANT* unnamedParameter1);
-
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
 	internal static extern int tspGetEumItemUnit(CTSPItemHandle* unnamedParameter1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -204,14 +196,6 @@ internal unsafe class Module1
 	internal static extern void _com_issue_errorex(int unnamedParameter1, IUnknown* unnamedParameter2, _GUID* unnamedParameter3);
 
 	/// <summary>
-	/// SysFreeString releases strings made by SysAllocStringByteLen or returned as BSTRs. Memory
-	/// from new, malloc or LocalAlloc must never be passed here.
-	/// </summary>
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern void SysFreeString(char* unnamedParameter1);
-
-	/// <summary>
 	/// The length is in bytes, not characters. For example, 6 bytes give a BSTR that
 	/// SysStringByteLen reports as 6, with a terminator added after them.
 	/// </summary>
@@ -223,10 +207,6 @@ internal unsafe class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern uint SysStringByteLen(char* unnamedParameter1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern void _com_issue_error(int unnamedParameter1);
-
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern NativeValueHandle* ConstructString(NativeValueHandle* unnamedParameter1, char* unnamedParameter2);
@@ -234,10 +214,6 @@ internal unsafe class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern sbyte* tspGetItemName(CTSPItemHandle* unnamedParameter1);
-
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern void* @new(ulong unnamedParameter1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -266,10 +242,6 @@ internal unsafe class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void DeleteArray(void* unnamedParameter1);
-
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern void delete(void* unnamedParameter1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -679,10 +651,6 @@ internal unsafe class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern CStdioFile* ConstructStdioFile(CStdioFile* unnamedParameter1, sbyte* unnamedParameter2, uint unnamedParameter3);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern int MessageBoxA(HWND__* unnamedParameter1, sbyte* unnamedParameter2, sbyte* unnamedParameter3, uint unnamedParameter4);
-
 	/// <summary>
 	/// This returns nonzero on success. It converts to the same day-count form as above, so 2.25 is
 	/// 06:00 on 1 January 1900.
@@ -758,14 +726,6 @@ internal unsafe class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void EmptyBuffer(AtlBufferHandle* unnamedParameter1);
-
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern void AfxThrowMemoryException();
-
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern void AfxThrowOleException(int unnamedParameter1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -881,10 +841,6 @@ internal unsafe class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern double tspGetStartTime(CTSPItemHandle* unnamedParameter1);
-
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
 	internal static extern int eumGetItemUserUnit(int unnamedParameter1, int* unnamedParameter2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -910,14 +866,6 @@ internal unsafe class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern float tspGetValue(CTSPItemHandle* unnamedParameter1, double unnamedParameter2);
-
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern int tspFindEquivalentInterval(CTSPItemHandle* unnamedParameter1, double unnamedParameter2, double unnamedParameter3, double* unnamedParameter4, double* unnamedParameter5);
-
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern float tspGetAverageValue(CTSPItemHandle* unnamedParameter1, double unnamedParameter2, double unnamedParameter3);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -954,10 +902,6 @@ internal unsafe class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern sbyte* tspGetEumTimeUnitAbbreviation(CTSPItemHandle* unnamedParameter1);
-
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern double tspGetEndTime(CTSPItemHandle* unnamedParameter1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]

@@ -109,7 +109,7 @@ internal struct COleVariant
     [SpecialName]
     public unsafe static void CopyFrom(COleVariant* p, COleVariant* source)
     {
-        global::Module1.fsz(p, source);
+        global::Module1.CopyVariant(p, source);
     }
 
     [SpecialName]
@@ -298,6 +298,28 @@ internal partial class Module1
         return t;
     }
 
+    /// <summary>
+    /// NativeValueHandle's copy hook: p gets its own new GCHandle to the target of source's.
+    /// </summary>
+    [SpecialName]
+    internal unsafe static ATL.NativeValueHandle* fsq(ATL.NativeValueHandle* p, ATL.NativeValueHandle* source)
+    {
+        GCHandle val = (GCHandle)new IntPtr(*(long*)source);
+        *(long*)p = GCHandle.ToIntPtr(GCHandle.Alloc(val.Target)).ToInt64();
+        return p;
+    }
+
+    /// <summary>
+    /// NativeValueHandle's destroy hook: frees the slot's GCHandle and zeroes the slot.
+    /// </summary>
+    [SecurityCritical]
+    internal unsafe static void ftf(ATL.NativeValueHandle* p)
+    {
+        GCHandle val = (GCHandle)new IntPtr(*(long*)p);
+        val.Free();
+        *(long*)p = 0L;
+    }
+
     [SecurityCritical]
     [DebuggerStepThrough]
     internal unsafe static void FreeTriStateHandle(TriStateHandle* v)
@@ -422,6 +444,23 @@ internal partial class Module1
         return result;
     }
 
+    /// <summary>
+    /// Averages the series over the equivalent period of [dTimeStart, dTimeEnd]: the same dates
+    /// moved by whole years into the recorded data. Without one, the period is averaged where it
+    /// lies, which holds the series' end values.
+    /// </summary>
+    internal unsafe static float GetAverage4EquivalentPeriode(CTSPItemHandle* hItem, double dTimeStart, double dTimeEnd)
+    {
+        double equivalentStart;
+        double equivalentEnd;
+        if (global::Module1.tspFindEquivalentInterval(hItem, dTimeStart, dTimeEnd, &equivalentStart, &equivalentEnd) == 0)
+        {
+            equivalentStart = dTimeStart;
+            equivalentEnd = dTimeEnd;
+        }
+        return global::Module1.tspGetAverageValue(hItem, equivalentStart, equivalentEnd);
+    }
+
     [SecuritySafeCritical]
     internal unsafe static IEUMValue GetEumValue(NativeLocationHandle* p)
     {
@@ -477,6 +516,14 @@ internal partial class Module1
     internal unsafe static void CMbWQParamData_InitBase(CMbWQParamData* paramData, ATL.COleDateTime simStart)
     {
         global::Module1.egy((CMbBaseObject*)paramData, simStart);
+    }
+
+    /// <summary>
+    /// The base object's initialisation: it keeps the simulation start time.
+    /// </summary>
+    internal unsafe static void egy(CMbBaseObject* baseObject, ATL.COleDateTime simStart)
+    {
+        baseObject->simulationStart = simStart;
     }
 
     internal unsafe static void CMbWQParamData_ReleaseBaseObject(CMbWQParamData* paramData, NativeBaseObjectHandle* pBaseObject)
