@@ -1,3 +1,5 @@
+// Stand-in for the COM, OLE, MFC, C runtime and window calls Module1 makes, and their types.
+
 using System;
 using System.Runtime.InteropServices;
 using System.Security;

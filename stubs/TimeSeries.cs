@@ -1,3 +1,5 @@
+// Stand-in for the time-series library: the series handle and the functions Module1 calls.
+
 using System;
 using System.Security;
 
