@@ -80,7 +80,7 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static void AfxThrowOleException(int hr)
 	{
-		throw new COMException(string.Format("HRESULT 0x{0:X8}", hr), hr);
+		_com_issue_error(hr);
 	}
 
 	[SuppressUnmanagedCodeSecurity]
