@@ -163,7 +163,7 @@ static partial class Module1
 
     internal static unsafe void DisposeStdAxHandle(StdAxHandle *self)
     {
-        dpu(self);
+        DeleteStdAxObject(self);
     }
 
     [SpecialName]
@@ -292,7 +292,7 @@ static partial class Module1
         ulong data = *(ulong*)self;
         if (data != 0UL)
         {
-            dqm(data);
+            ReleaseBstrData(data);
             *(IntPtr*)self = default(IntPtr);
         }
     }
@@ -306,8 +306,8 @@ static partial class Module1
     {
         if (*(IntPtr*)self == default(IntPtr))
         {
-            // The block is allocated raw and then constructed in place by dqp. If construction
-            // throws, the finally block below frees the raw memory so it does not leak.
+            // The block is allocated raw and then constructed in place by ConstructBstrData. If
+            // construction throws, the finally block below frees the raw memory so it does not leak.
             _bstr_t.Data_t* buffer = (_bstr_t.Data_t*)@new(24UL);
             _bstr_t.Data_t* data;
             bool constructed = false;
@@ -315,7 +315,7 @@ static partial class Module1
             {
                 if ((IntPtr)buffer != default(IntPtr))
                 {
-                    data = dqp(buffer, 0L, false);
+                    data = ConstructBstrData(buffer, 0L, false);
                     // A null allocation also counts as handled here. It must not reach delete; it
                     // is reported below as E_OUTOFMEMORY instead.
                     constructed = true;
@@ -547,13 +547,13 @@ static partial class Module1
     /// </summary>
     internal static unsafe void ResetPoolNode(CMbAllocationPoolReservoirNode *self)
     {
-        fhr((CMbRuleCurveReservoirNode*)self);
+        ResetRuleCurveReservoirNode((CMbRuleCurveReservoirNode*)self);
     }
 
     /// <summary>
     /// The rule-curve reservoir holds no state of its own here, so its reset is the base node's.
     /// </summary>
-    internal static unsafe void fhr(CMbRuleCurveReservoirNode *self)
+    internal static unsafe void ResetRuleCurveReservoirNode(CMbRuleCurveReservoirNode *self)
     {
         ResetNode((CMbBaseNode*)self);
     }
@@ -729,7 +729,7 @@ static partial class Module1
 
     internal static unsafe void SetNodeFilename(CMbBaseNode *self, NativeValueHandle *FilenameNow)
     {
-        ftf(FilenameNow);
+        FreeNativeValueHandle(FilenameNow);
     }
 
     [SpecialName]
@@ -974,7 +974,7 @@ static partial class Module1
 
     internal static unsafe void ReleaseItemDef(CMbOutputItemDefs.ItemDef *self)
     {
-        ftf((NativeValueHandle*)self);
+        FreeNativeValueHandle((NativeValueHandle*)self);
     }
 
     internal static unsafe void SetEngineEnabled(CMbEngine *self, [MarshalAs(UnmanagedType.U1)] bool bOn)

@@ -490,8 +490,8 @@ internal partial class Module1
 
 	internal unsafe static void InitBuffer(BufferHandle* a)
 	{
-		// Passes true and a zero size to etb.
-		etb(a, true, 0ul);
+		// Passes true and a zero size to ResetBuffer.
+		ResetBuffer(a, true, 0ul);
 	}
 
 	/// <summary>
@@ -666,22 +666,22 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Clamps a shortfall at zero. The result is how far the value eyu gives for TargetLevel lies
-	/// above InitialVolume. For example, 150 against an InitialVolume of 120 gives 30, while 100
-	/// against 120 gives 0 rather than -20.
+	/// Clamps a shortfall at zero. The result is how far the value GetVolumeAtLevel gives for
+	/// TargetLevel lies above InitialVolume. For example, 150 against an InitialVolume of 120 gives
+	/// 30, while 100 against 120 gives 0 rather than -20.
 	/// </summary>
 	internal unsafe static double ComputeVolumeDeficit(CMbLakeReservoirNode* a, double InitialVolume, double TargetLevel)
 	{
 		double result;
-		// eyu is called again on the else branch, so it must return the same value for the same
-		// TargetLevel, or the test and the result will disagree.
-		if (0.0 > eyu(a, TargetLevel) - InitialVolume)
+		// GetVolumeAtLevel is called again on the else branch, so it must return the same value for
+		// the same TargetLevel, or the test and the result will disagree.
+		if (0.0 > GetVolumeAtLevel(a, TargetLevel) - InitialVolume)
 		{
 			result = 0.0;
 		}
 		else
 		{
-			result = eyu(a, TargetLevel) - InitialVolume;
+			result = GetVolumeAtLevel(a, TargetLevel) - InitialVolume;
 		}
 		return result;
 	}
@@ -690,7 +690,7 @@ internal partial class Module1
 	/// The lake's volume at a level, read from its level–volume table as straight lines between
 	/// the table's points, holding the end volumes outside the table.
 	/// </summary>
-	internal unsafe static double eyu(CMbLakeReservoirNode* a, double level)
+	internal unsafe static double GetVolumeAtLevel(CMbLakeReservoirNode* a, double level)
 	{
 		if (level <= a->levels[0])
 		{
@@ -731,13 +731,13 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void ApplyWqParamLocation(CMbLakeReservoirNode* a, CMbWQParamLocation* pParamLocation)
 	{
-		dza((CMbBaseElement*)a, pParamLocation);
+		ApplyBaseElementWqParamLocation((CMbBaseElement*)a, pParamLocation);
 	}
 
 	/// <summary>
 	/// The base element's routine: the element keeps its water-quality parameter location.
 	/// </summary>
-	internal unsafe static void dza(CMbBaseElement* a, CMbWQParamLocation* pParamLocation)
+	internal unsafe static void ApplyBaseElementWqParamLocation(CMbBaseElement* a, CMbWQParamLocation* pParamLocation)
 	{
 		a->paramLocation = pParamLocation;
 	}
@@ -812,7 +812,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void DistributeRemainingDemand(CMbRiverNode* a, double* remainingDemand, double RuleGlobalPriority, double* extraWaterFlushed)
 	{
-		eey((CMbBaseNode*)a, remainingDemand, RuleGlobalPriority, extraWaterFlushed);
+		DistributeBaseNodeRemainingDemand((CMbBaseNode*)a, remainingDemand, RuleGlobalPriority, extraWaterFlushed);
 	}
 
 	/// <summary>
@@ -820,14 +820,14 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void FlushExtraWater(CMbRiverNode* a, double* extraWaterFlushed)
 	{
-		efd((CMbBaseNode*)a, extraWaterFlushed);
+		FlushBaseNodeExtraWater((CMbBaseNode*)a, extraWaterFlushed);
 	}
 
 	/// <summary>
 	/// The base node's demand routine. The base node has no water of its own, so the remaining
 	/// demand stays as it is and no extra water is flushed.
 	/// </summary>
-	internal unsafe static void eey(CMbBaseNode* a, double* remainingDemand, double RuleGlobalPriority, double* extraWaterFlushed)
+	internal unsafe static void DistributeBaseNodeRemainingDemand(CMbBaseNode* a, double* remainingDemand, double RuleGlobalPriority, double* extraWaterFlushed)
 	{
 		*extraWaterFlushed = 0.0;
 	}
@@ -835,7 +835,7 @@ internal partial class Module1
 	/// <summary>
 	/// The base node's flush: it has no water of its own, so it flushes none.
 	/// </summary>
-	internal unsafe static void efd(CMbBaseNode* a, double* extraWaterFlushed)
+	internal unsafe static void FlushBaseNodeExtraWater(CMbBaseNode* a, double* extraWaterFlushed)
 	{
 		*extraWaterFlushed = 0.0;
 	}

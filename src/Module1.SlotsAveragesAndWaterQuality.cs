@@ -28,13 +28,13 @@ namespace ATL
         [SpecialName]
         public unsafe static void CopyConstruct(NativeValueHandle* p, NativeValueHandle* source)
         {
-            global::Module1.fsq(p, source);
+            global::Module1.CopyNativeValueHandle(p, source);
         }
 
         [SpecialName]
         public unsafe static void Destruct(NativeValueHandle* p)
         {
-            global::Module1.ftf(p);
+            global::Module1.FreeNativeValueHandle(p);
         }
     }
 }
@@ -148,13 +148,13 @@ internal struct _com_error
     [SpecialName]
     public unsafe static void CopyFrom(_com_error* p, _com_error* source)
     {
-        global::Module1.dts(p, source);
+        global::Module1.CopyComError(p, source);
     }
 
     [SpecialName]
     public unsafe static void Destroy(_com_error* p)
     {
-        global::Module1.dtu(p);
+        global::Module1.DestroyComError(p);
     }
 }
 
@@ -302,7 +302,7 @@ internal partial class Module1
     /// NativeValueHandle's copy hook: p gets its own new GCHandle to the target of source's.
     /// </summary>
     [SpecialName]
-    internal unsafe static ATL.NativeValueHandle* fsq(ATL.NativeValueHandle* p, ATL.NativeValueHandle* source)
+    internal unsafe static ATL.NativeValueHandle* CopyNativeValueHandle(ATL.NativeValueHandle* p, ATL.NativeValueHandle* source)
     {
         GCHandle val = (GCHandle)new IntPtr(*(long*)source);
         *(long*)p = GCHandle.ToIntPtr(GCHandle.Alloc(val.Target)).ToInt64();
@@ -313,7 +313,7 @@ internal partial class Module1
     /// NativeValueHandle's destroy hook: frees the slot's GCHandle and zeroes the slot.
     /// </summary>
     [SecurityCritical]
-    internal unsafe static void ftf(ATL.NativeValueHandle* p)
+    internal unsafe static void FreeNativeValueHandle(ATL.NativeValueHandle* p)
     {
         GCHandle val = (GCHandle)new IntPtr(*(long*)p);
         val.Free();
@@ -515,13 +515,13 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void CMbWQParamData_InitBase(CMbWQParamData* paramData, ATL.COleDateTime simStart)
     {
-        global::Module1.egy((CMbBaseObject*)paramData, simStart);
+        global::Module1.InitBaseObject((CMbBaseObject*)paramData, simStart);
     }
 
     /// <summary>
     /// The base object's initialisation: it keeps the simulation start time.
     /// </summary>
-    internal unsafe static void egy(CMbBaseObject* baseObject, ATL.COleDateTime simStart)
+    internal unsafe static void InitBaseObject(CMbBaseObject* baseObject, ATL.COleDateTime simStart)
     {
         baseObject->simulationStart = simStart;
     }

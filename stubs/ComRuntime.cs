@@ -149,7 +149,7 @@ internal unsafe partial class Module1
 	/// _com_error's copy: the table pointer, the HRESULT and the error info, with no message
 	/// text of its own.
 	/// </summary>
-	internal static _com_error* dts(_com_error* p, _com_error* source)
+	internal static _com_error* CopyComError(_com_error* p, _com_error* source)
 	{
 		long* fields = (long*)p;
 		long* from = (long*)source;
@@ -161,7 +161,7 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>_com_error's destroy: frees the message text and clears it.</summary>
-	internal static void dtu(_com_error* p)
+	internal static void DestroyComError(_com_error* p)
 	{
 		long* fields = (long*)p;
 		delete((void*)fields[3]);
@@ -172,7 +172,7 @@ internal unsafe partial class Module1
 	/// Constructs a _bstr_t data block in place around bstr, or around its own copy of it when
 	/// copy is true, with no narrow text and one reference.
 	/// </summary>
-	internal static _bstr_t.Data_t* dqp(_bstr_t.Data_t* data, long bstr, bool copy)
+	internal static _bstr_t.Data_t* ConstructBstrData(_bstr_t.Data_t* data, long bstr, bool copy)
 	{
 		data->bstr = copy ? CopyBstr((char*)bstr) : (char*)bstr;
 		data->text = null;
@@ -181,7 +181,7 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>Drops one reference to a _bstr_t data block, and frees the block at zero.</summary>
-	internal static void dqm(ulong data)
+	internal static void ReleaseBstrData(ulong data)
 	{
 		_bstr_t.Data_t* block = (_bstr_t.Data_t*)data;
 		if (--block->refCount == 0)
@@ -195,7 +195,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Frees the buffer's storage when it was built, then leaves it newSize long with no storage.
 	/// </summary>
-	internal static void etb(BufferHandle* buffer, bool built, ulong newSize)
+	internal static void ResetBuffer(BufferHandle* buffer, bool built, ulong newSize)
 	{
 		if (built)
 		{
@@ -206,7 +206,7 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>Deletes the object that the slot points to.</summary>
-	internal static void dpu(StdAxHandle* self)
+	internal static void DeleteStdAxObject(StdAxHandle* self)
 	{
 		delete(*(void**)self);
 	}
