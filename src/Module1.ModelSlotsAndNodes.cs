@@ -39,7 +39,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Free releases the GCHandle and then zeroes the slot, so HasNoTarget-style checks see the
+	/// Free releases the GCHandle and then zeroes the slot, so HasTarget-style checks see the
 	/// slot as empty afterwards. Calling Free again on the zeroed slot fails, because a zero handle
 	/// cannot be freed.
 	/// </summary>
@@ -459,7 +459,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool HasNoTarget(int @null, ExceptionHandlePtr* p)
+	internal unsafe static bool HasTarget(int @null, ExceptionHandlePtr* p)
 	{
 		if (@null != 0)
 		{
@@ -469,10 +469,10 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same contract as HasNoTarget, for a NullableHandleB slot.
+	/// Same contract as HasTarget, for a NullableHandleB slot.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool HasNoTargetB(int @null, NullableHandleB* p)
+	internal unsafe static bool HasTargetB(int @null, NullableHandleB* p)
 	{
 		if (@null != 0)
 		{
@@ -495,18 +495,18 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Values above the small negative threshold are returned unchanged, so zero and tiny negative
-	/// rounding noise pass through as they are. Below it the result is 2 * floor(f) - f. For
-	/// example, -0.5 gives floor -1 and a result of -1.5.
+	/// The inverse of NormalizeOleDate. Values above the small negative threshold are returned
+	/// unchanged, so zero and tiny negative rounding noise pass through as they are. Below it the
+	/// result is 2 * floor(date) - date. For example, -0.5 gives floor -1 and a result of -1.5.
 	/// </summary>
-	internal static double FloorWithTolerance(double f)
+	internal static double DenormalizeOleDate(double date)
 	{
-		if (f > -5.787037037037037e-06)
+		if (date > -5.787037037037037e-06)
 		{
-			return f;
+			return date;
 		}
-		double a = Math.Floor(f);
-		return a - f + a;
+		double wholeDays = Math.Floor(date);
+		return wholeDays - date + wholeDays;
 	}
 
 	/// <summary>
@@ -787,10 +787,10 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same contract as HasNoTarget, for an EumValuePtr slot.
+	/// Same contract as HasTarget, for an EumValuePtr slot.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool HasNoTargetC(int @null, EumValuePtr* p)
+	internal unsafe static bool HasTargetC(int @null, EumValuePtr* p)
 	{
 		if (@null != 0)
 		{

@@ -19,7 +19,7 @@ public unsafe class ComHelperTests
         EumValuePtr* empty = Module1.ZeroEumValuePtr(&slot);
         Assert.Equal(E_POINTER, Assert.Throws<COMException>(() => Module1.GetEumValueHandle(empty)).ErrorCode);
         Assert.Equal(E_POINTER, Assert.Throws<COMException>(() => Module1.GetTypeHandle((NullableHandleB*)empty)).ErrorCode);
-        Assert.Equal(E_POINTER, Assert.Throws<COMException>(() => Module1.HasNoTarget(1, (ExceptionHandlePtr*)empty)).ErrorCode);
+        Assert.Equal(E_POINTER, Assert.Throws<COMException>(() => Module1.HasTarget(1, (ExceptionHandlePtr*)empty)).ErrorCode);
     }
 
     [Fact]

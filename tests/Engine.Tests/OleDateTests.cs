@@ -10,9 +10,9 @@ public class OleDateTests
     }
 
     [Fact]
-    public void FloorWithToleranceMirrorsNegativeValuesAroundTheirFloor()
+    public void DenormalizeOleDateMirrorsNegativeValuesAroundTheirFloor()
     {
-        Assert.Equal(-1.5, Module1.FloorWithTolerance(-0.5));
-        Assert.Equal(-1E-06, Module1.FloorWithTolerance(-1E-06));
+        Assert.Equal(-1.5, Module1.DenormalizeOleDate(-0.5));
+        Assert.Equal(-1E-06, Module1.DenormalizeOleDate(-1E-06));
     }
 }
