@@ -288,14 +288,14 @@ internal partial class Module1
     }
 
     [SpecialName]
-    internal unsafe static NativeCopyHandle* CopyRuleTypesHandle(NativeCopyHandle* t, NativeCopyHandle* u)
+    internal unsafe static NativeCopyHandle* CopyRuleTypesHandle(NativeCopyHandle* p, NativeCopyHandle* source)
     {
         // Allocates a new GCHandle to the same target instead of copying the handle value. Each
         // slot then owns its own handle and can be freed independently without invalidating the
         // other.
-        GCHandle val = (GCHandle)new IntPtr(*(long*)u);
-        *(long*)t = GCHandle.ToIntPtr(GCHandle.Alloc(val.Target)).ToInt64();
-        return t;
+        GCHandle val = (GCHandle)new IntPtr(*(long*)source);
+        *(long*)p = GCHandle.ToIntPtr(GCHandle.Alloc(val.Target)).ToInt64();
+        return p;
     }
 
     /// <summary>
@@ -322,25 +322,25 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal unsafe static void FreeTriStateHandle(TriStateHandle* v)
+    internal unsafe static void FreeTriStateHandle(TriStateHandle* p)
     {
         // Frees the handle so its target can be collected.
-        GCHandle val = (GCHandle)new IntPtr(*(long*)v);
+        GCHandle val = (GCHandle)new IntPtr(*(long*)p);
         // After the free the slot is zeroed so a later access fails at the handle conversion
         // instead of reusing a released handle.
         val.Free();
-        *(long*)v = 0L;
+        *(long*)p = 0L;
     }
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal unsafe static TriStateHandle* SetTriState(TriStateHandle* w, TriStateBoolean x)
+    internal unsafe static TriStateHandle* SetTriState(TriStateHandle* p, TriStateBoolean value)
     {
-        GCHandle val = (GCHandle)new IntPtr(*(long*)w);
+        GCHandle val = (GCHandle)new IntPtr(*(long*)p);
         // Replaces the target in place. Copies made earlier hold their own handles, so they keep
         // the previous object.
-        val.Target = (object)x;
-        return w;
+        val.Target = value;
+        return p;
     }
 
     [SecuritySafeCritical]
@@ -373,19 +373,19 @@ internal partial class Module1
 
     [SecuritySafeCritical]
     [DebuggerStepThrough]
-    internal unsafe static NativeWrapperHandle* CreatePriorityTypeHandle(NativeWrapperHandle* z)
+    internal unsafe static NativeWrapperHandle* CreatePriorityTypeHandle(NativeWrapperHandle* p)
     {
-        *(long*)z = GCHandle.ToIntPtr(GCHandle.Alloc(null)).ToInt64();
-        return z;
+        *(long*)p = GCHandle.ToIntPtr(GCHandle.Alloc(null)).ToInt64();
+        return p;
     }
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal unsafe static NativeWrapperHandle* SetPriorityType(NativeWrapperHandle* w, PriorityType x)
+    internal unsafe static NativeWrapperHandle* SetPriorityType(NativeWrapperHandle* p, PriorityType value)
     {
-        GCHandle val = (GCHandle)new IntPtr(*(long*)w);
-        val.Target = (object)x;
-        return w;
+        GCHandle val = (GCHandle)new IntPtr(*(long*)p);
+        val.Target = value;
+        return p;
     }
 
     /// <summary>
@@ -601,12 +601,12 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal unsafe static LanguageSupportPointer* SetString(LanguageSupportPointer* w, string x)
+    internal unsafe static LanguageSupportPointer* SetString(LanguageSupportPointer* p, string value)
     {
-        GCHandle val = (GCHandle)new IntPtr(*(long*)w);
+        GCHandle val = (GCHandle)new IntPtr(*(long*)p);
         // Strings are immutable, so native copies that share the old handle target cannot be
         // changed through this call.
-        val.Target = (object)x;
-        return w;
+        val.Target = value;
+        return p;
     }
 }
