@@ -1,16 +1,8 @@
 using System;
-using System.Windows.Forms;
-using System.Deployment.Internal;
 using System.Diagnostics;
-using System.Deployment;
-using System.Net.Configuration;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using System.Data.Common;
-using System.Data.SqlClient;
 using System.Security;
-using System.Runtime.ConstrainedExecution;
-using DHI.Irrigation;
 using ATL;
 using DHI.Generic.MikeZero;
 
@@ -115,8 +107,7 @@ static partial class Module1
     {
         IntPtr pointer = new IntPtr(*(void**)self);
         GCHandle handle = *(GCHandle*)(&pointer);
-        DHI.MikeBasin.Data.IProblemReport result = (DHI.MikeBasin.Data.IProblemReport)handle.Target;
-        return result;
+        return (DHI.MikeBasin.Data.IProblemReport)handle.Target;
     }
 
     [SpecialName]
@@ -157,8 +148,7 @@ static partial class Module1
     {
         IntPtr pointer = new IntPtr(*(void**)self);
         GCHandle handle = *(GCHandle*)(&pointer);
-        DHI.MikeBasin.Common.PriorityType result = (DHI.MikeBasin.Common.PriorityType)handle.Target;
-        return result;
+        return (DHI.MikeBasin.Common.PriorityType)handle.Target;
     }
 
     internal static unsafe void DisposeStdAxHandle(StdAxHandle *self)
@@ -221,8 +211,7 @@ static partial class Module1
     {
         IntPtr pointer = new IntPtr(*(void**)self);
         GCHandle handle = *(GCHandle*)(&pointer);
-        DHI.MikeBasin.Common.ObjectTypes result = (DHI.MikeBasin.Common.ObjectTypes)handle.Target;
-        return result;
+        return (DHI.MikeBasin.Common.ObjectTypes)handle.Target;
     }
 
     [SecuritySafeCritical]
@@ -230,8 +219,7 @@ static partial class Module1
     {
         IntPtr pointer = new IntPtr(*(void**)self);
         GCHandle handle = *(GCHandle*)(&pointer);
-        DHI.MikeBasin.Data.ProblemReport result = (DHI.MikeBasin.Data.ProblemReport)handle.Target;
-        return result;
+        return (DHI.MikeBasin.Data.ProblemReport)handle.Target;
     }
 
     internal static unsafe void DumpObject(CObject *self, CDumpContext *dc)
@@ -396,7 +384,7 @@ static partial class Module1
     [DebuggerStepThrough]
     internal static unsafe NativeRecordHandle* CreateObjectTypesHandle(NativeRecordHandle *self)
     {
-        *(void**)self = GCHandle.ToIntPtr(GCHandle.Alloc((object)null)).ToPointer();
+        *(void**)self = GCHandle.ToIntPtr(GCHandle.Alloc(null)).ToPointer();
         return self;
     }
 
@@ -446,8 +434,7 @@ static partial class Module1
     {
         IntPtr pointer = new IntPtr(*(void**)self);
         GCHandle handle = *(GCHandle*)(&pointer);
-        DHI.MikeBasin.Common.ReachResidenceTimeCalcTypes result = (DHI.MikeBasin.Common.ReachResidenceTimeCalcTypes)handle.Target;
-        return result;
+        return (DHI.MikeBasin.Common.ReachResidenceTimeCalcTypes)handle.Target;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -602,8 +589,7 @@ static partial class Module1
     {
         IntPtr pointer = new IntPtr(*(void**)self);
         GCHandle handle = *(GCHandle*)(&pointer);
-        DHI.MikeBasin.Common.RuleTypes result = (DHI.MikeBasin.Common.RuleTypes)handle.Target;
-        return result;
+        return (DHI.MikeBasin.Common.RuleTypes)handle.Target;
     }
 
     /// <summary>
@@ -636,7 +622,7 @@ static partial class Module1
     [DebuggerStepThrough]
     internal static unsafe ReachTimePtr* CreateReachTimeHandle(ReachTimePtr *self)
     {
-        *(void**)self = GCHandle.ToIntPtr(GCHandle.Alloc((object)null)).ToPointer();
+        *(void**)self = GCHandle.ToIntPtr(GCHandle.Alloc(null)).ToPointer();
         return self;
     }
 
@@ -674,8 +660,7 @@ static partial class Module1
     {
         IntPtr pointer = new IntPtr(*(void**)self);
         GCHandle handle = *(GCHandle*)(&pointer);
-        DHI.MikeBasin.MBMHydroAdapter.MBBaseObject result = (DHI.MikeBasin.MBMHydroAdapter.MBBaseObject)handle.Target;
-        return result;
+        return (DHI.MikeBasin.MBMHydroAdapter.MBBaseObject)handle.Target;
     }
 
     [SpecialName]
@@ -768,8 +753,7 @@ static partial class Module1
     {
         IntPtr pointer = new IntPtr(*(void**)self);
         GCHandle handle = *(GCHandle*)(&pointer);
-        DHI.MikeBasin.Common.WaterUserGWUseTypes result = (DHI.MikeBasin.Common.WaterUserGWUseTypes)handle.Target;
-        return result;
+        return (DHI.MikeBasin.Common.WaterUserGWUseTypes)handle.Target;
     }
 
     [SpecialName]
@@ -817,8 +801,7 @@ static partial class Module1
     {
         IntPtr pointer = new IntPtr(*(void**)self);
         GCHandle handle = *(GCHandle*)(&pointer);
-        DHI.MikeBasin.Common.WaterLevelMethods result = (DHI.MikeBasin.Common.WaterLevelMethods)handle.Target;
-        return result;
+        return (DHI.MikeBasin.Common.WaterLevelMethods)handle.Target;
     }
 
     internal static double AbsoluteValue(double value)
@@ -840,7 +823,7 @@ static partial class Module1
     [DebuggerStepThrough]
     internal static unsafe ProblemReportClassPtr* CreateProblemReportClassHandle(ProblemReportClassPtr *self)
     {
-        *(void**)self = GCHandle.ToIntPtr(GCHandle.Alloc((object)null)).ToPointer();
+        *(void**)self = GCHandle.ToIntPtr(GCHandle.Alloc(null)).ToPointer();
         return self;
     }
 
@@ -878,8 +861,7 @@ static partial class Module1
     {
         IntPtr pointer = new IntPtr(*(void**)self);
         GCHandle handle = *(GCHandle*)(&pointer);
-        DHI.MikeBasin.MBMHydroAdapter.MBCatchment result = (DHI.MikeBasin.MBMHydroAdapter.MBCatchment)handle.Target;
-        return result;
+        return (DHI.MikeBasin.MBMHydroAdapter.MBCatchment)handle.Target;
     }
 
     /// <summary>
@@ -890,8 +872,7 @@ static partial class Module1
     {
         IntPtr pointer = new IntPtr(*(void**)self);
         GCHandle handle = *(GCHandle*)(&pointer);
-        DHI.MikeBasin.MBMHydroAdapter.MBCatchment result = (DHI.MikeBasin.MBMHydroAdapter.MBCatchment)handle.Target;
-        return result;
+        return (DHI.MikeBasin.MBMHydroAdapter.MBCatchment)handle.Target;
     }
 
     [SpecialName]
@@ -918,8 +899,7 @@ static partial class Module1
     {
         IntPtr pointer = new IntPtr(*(void**)self);
         GCHandle handle = *(GCHandle*)(&pointer);
-        DHI.Irrigation.Scheme result = (DHI.Irrigation.Scheme)handle.Target;
-        return result;
+        return (DHI.Irrigation.Scheme)handle.Target;
     }
 
     internal static unsafe double GetRiverFlow(CMbRiverNode *self, CMbBaseNode *node)
@@ -1014,7 +994,7 @@ static partial class Module1
     [DebuggerStepThrough]
     internal static unsafe NativeBufferHandle* CreateNullProblemReportHandle(NativeBufferHandle *self)
     {
-        *(void**)self = GCHandle.ToIntPtr(GCHandle.Alloc((object)null)).ToPointer();
+        *(void**)self = GCHandle.ToIntPtr(GCHandle.Alloc(null)).ToPointer();
         return self;
     }
 
@@ -1045,15 +1025,14 @@ static partial class Module1
     {
         IntPtr pointer = new IntPtr(*(void**)self);
         GCHandle handle = *(GCHandle*)(&pointer);
-        DHI.MikeBasin.Data.IProblemReport result = (DHI.MikeBasin.Data.IProblemReport)handle.Target;
-        return result;
+        return (DHI.MikeBasin.Data.IProblemReport)handle.Target;
     }
 
     [SecuritySafeCritical]
     [DebuggerStepThrough]
     internal static unsafe NativeRuleHandle* CreateRuleDefsHandle(NativeRuleHandle *self)
     {
-        *(void**)self = GCHandle.ToIntPtr(GCHandle.Alloc((object)null)).ToPointer();
+        *(void**)self = GCHandle.ToIntPtr(GCHandle.Alloc(null)).ToPointer();
         return self;
     }
 
@@ -1071,7 +1050,7 @@ static partial class Module1
     [DebuggerStepThrough]
     internal static unsafe ProgressFormHandle* CreateProgressFormHandle(ProgressFormHandle *self)
     {
-        *(void**)self = GCHandle.ToIntPtr(GCHandle.Alloc((object)null)).ToPointer();
+        *(void**)self = GCHandle.ToIntPtr(GCHandle.Alloc(null)).ToPointer();
         return self;
     }
 
