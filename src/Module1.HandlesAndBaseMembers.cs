@@ -50,7 +50,7 @@ static partial class Module1
     internal static unsafe IEUMValue* GetEumValueHandle(EumValuePtr *self)
     {
         IEUMValue* result = (IEUMValue*)(*(IntPtr*)self);
-        if ((IntPtr)result == default(IntPtr))
+        if (result == null)
         {
             _com_issue_error(-2147467261);
         }
@@ -301,7 +301,7 @@ static partial class Module1
             bool constructed = false;
             try
             {
-                if ((IntPtr)buffer != default(IntPtr))
+                if (buffer != null)
                 {
                     data = ConstructBstrData(buffer, 0L, false);
                     // A null allocation also counts as handled here. It must not reach delete; it
@@ -324,7 +324,7 @@ static partial class Module1
             *(IntPtr*)self = (IntPtr)data;
             // -2147024882 is E_OUTOFMEMORY (0x8007000E). _com_issue_error raises it as a COM
             // error, so the return below is never reached with a null field.
-            if ((IntPtr)data == default(IntPtr))
+            if (data == null)
             {
                 _com_issue_error(-2147024882);
             }
@@ -484,7 +484,7 @@ static partial class Module1
 
     internal static unsafe CMbRule* GetNodeRule(CMbBaseNode *self)
     {
-        return (CMbRule*)0L;
+        return null;
     }
 
     internal static unsafe double GetNodeMeasure5(CMbBaseNode *self)
@@ -969,7 +969,7 @@ static partial class Module1
     internal static unsafe _Type* GetTypeHandle(NullableHandleB *self)
     {
         _Type* result = (_Type*)(*(ulong*)self);
-        if ((IntPtr)result == default(IntPtr))
+        if (result == null)
         {
             _com_issue_error(-2147467261);
         }
@@ -983,7 +983,7 @@ static partial class Module1
     internal static unsafe _Exception* GetExceptionHandle(ExceptionHandlePtr *self)
     {
         _Exception* result = (_Exception*)(*(ulong*)self);
-        if ((IntPtr)result == default(IntPtr))
+        if (result == null)
         {
             _com_issue_error(-2147467261);
         }

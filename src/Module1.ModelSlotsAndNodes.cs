@@ -465,7 +465,7 @@ internal partial class Module1
 		{
 			_com_issue_error(-2147467261);
 		}
-		return *(long*)p == 0L == false;
+		return *(long*)p != 0L;
 	}
 
 	/// <summary>
@@ -478,7 +478,7 @@ internal partial class Module1
 		{
 			_com_issue_error(-2147467261);
 		}
-		return *(long*)p == 0L == false;
+		return *(long*)p != 0L;
 	}
 
 	internal unsafe static void ClearSafeArray(COleSafeArray* a)
@@ -796,7 +796,7 @@ internal partial class Module1
 		{
 			_com_issue_error(-2147467261);
 		}
-		return *(long*)p == 0L == false;
+		return *(long*)p != 0L;
 	}
 
 	/// <summary>
