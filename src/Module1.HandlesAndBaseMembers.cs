@@ -664,7 +664,7 @@ static partial class Module1
     }
 
     [SpecialName]
-    internal static unsafe NativeEntryHandle* CopyOpaqueHandle(NativeEntryHandle *self, NativeEntryHandle *source)
+    internal static unsafe NativeEntryHandle* CopyResultsGroupHandle(NativeEntryHandle *self, NativeEntryHandle *source)
     {
         IntPtr pointer = new IntPtr(*(void**)source);
         GCHandle sourceHandle = *(GCHandle*)(&pointer);
@@ -674,7 +674,7 @@ static partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void FreeOpaqueHandle(NativeEntryHandle *self)
+    internal static unsafe void FreeResultsGroupHandle(NativeEntryHandle *self)
     {
         IntPtr pointer = new IntPtr(*(void**)self);
         GCHandle handle = *(GCHandle*)(&pointer);
@@ -876,7 +876,7 @@ static partial class Module1
     }
 
     [SpecialName]
-    internal static unsafe NativeLocationHandle* CopyIrrigationHandle(NativeLocationHandle *self, NativeLocationHandle *source)
+    internal static unsafe NativeLocationHandle* CopyEumValueHandle(NativeLocationHandle *self, NativeLocationHandle *source)
     {
         IntPtr pointer = new IntPtr(*(void**)source);
         GCHandle sourceHandle = *(GCHandle*)(&pointer);
@@ -886,7 +886,7 @@ static partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void FreeIrrigationHandle(NativeLocationHandle *self)
+    internal static unsafe void FreeEumValueHandle(NativeLocationHandle *self)
     {
         IntPtr pointer = new IntPtr(*(void**)self);
         GCHandle handle = *(GCHandle*)(&pointer);

@@ -224,13 +224,13 @@ internal struct NativeEntryHandle
     [SpecialName]
     public unsafe static void CopyFrom(NativeEntryHandle* p, NativeEntryHandle* source)
     {
-        global::Module1.CopyOpaqueHandle(p, source);
+        global::Module1.CopyResultsGroupHandle(p, source);
     }
 
     [SpecialName]
     public unsafe static void Destroy(NativeEntryHandle* p)
     {
-        global::Module1.FreeOpaqueHandle(p);
+        global::Module1.FreeResultsGroupHandle(p);
     }
 }
 
@@ -262,13 +262,13 @@ internal struct NativeLocationHandle
     [SpecialName]
     public unsafe static void CopyFrom(NativeLocationHandle* p, NativeLocationHandle* source)
     {
-        global::Module1.CopyIrrigationHandle(p, source);
+        global::Module1.CopyEumValueHandle(p, source);
     }
 
     [SpecialName]
     public unsafe static void Destroy(NativeLocationHandle* p)
     {
-        global::Module1.FreeIrrigationHandle(p);
+        global::Module1.FreeEumValueHandle(p);
     }
 }
 
